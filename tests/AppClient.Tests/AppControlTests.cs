@@ -57,5 +57,69 @@ namespace AppClient.Tests
             Call(button, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 100, 5, 0));
             Assert.Equal(ControlState.Normal, state.GetValue(button));
         }
+
+        [Fact]
+        public void TrackBarRaisesScrollForUserChangesOnlyAndKeepsValueInRange()
+        {
+            // Vertical, Maximum at the top: the tracker centre travels y 105 (0) .. 5 (100), 1 px per unit.
+            MyNewTrackBar bar = new MyNewTrackBar { Orientation = Orientation.Vertical, Size = new Size(20, 110), TrackerSize = new Size(14, 10), Maximum = 100, LargeChange = 10 };
+            int scrolls = 0, wheels = 0;
+            bar.Scroll += (s, e) => scrolls++;
+            bar.MouseWheel += (s, e) => wheels++;
+            bar.Value = 50;
+            Assert.Equal(0, scrolls);
+            // Drag the tracker (at y 55) up 20 px, then beyond the top.
+            Call(bar, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 55, 0));
+            Call(bar, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 10, 35, 0));
+            Assert.Equal(70, bar.Value);
+            Assert.Equal(1, scrolls);
+            Call(bar, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 10, -50, 0));
+            Call(bar, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 10, -50, 0));
+            Assert.Equal(100, bar.Value);
+            // A click on the track below steps LargeChange towards it; arrow keys step SmallChange.
+            Call(bar, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 100, 0));
+            Call(bar, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 10, 100, 0));
+            Assert.Equal(90, bar.Value);
+            Call(bar, "OnKeyDown", new KeyEventArgs(Keys.Down));
+            Assert.Equal(89, bar.Value);
+            Assert.Equal(4, scrolls);
+            // The wheel only raises MouseWheel.
+            Call(bar, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 10, 50, 120));
+            Assert.Equal(1, wheels);
+            Assert.Equal(89, bar.Value);
+            // Code clamps silently; a double click returns to DefaultValue with Scroll.
+            bar.Value = 500;
+            Assert.Equal(100, bar.Value);
+            bar.Maximum = 60;
+            Assert.Equal(60, bar.Value);
+            Assert.Equal(4, scrolls);
+            bar.DefaultValue = 20;
+            bar.DoubleClickDefault = true;
+            Call(bar, "OnDoubleClick", System.EventArgs.Empty);
+            Assert.Equal(20, bar.Value);
+            Assert.Equal(5, scrolls);
+        }
+
+        [Fact]
+        public void ImageButtonClicksOnlyWhileIsEnabledAndSetsTheFormsDialogResult()
+        {
+            using (Form form = new Form())
+            {
+                Bitmap normal = new Bitmap(4, 4), disabled = new Bitmap(4, 4);
+                MyImageButton button = new MyImageButton { NormalImage = normal, DisEnableImage = disabled, DialogResult = DialogResult.OK, IsEnabled = false };
+                form.Controls.Add(button);
+                int clicks = 0;
+                button.Click += (s, e) => clicks++;
+                Assert.Same(disabled, button.Image);
+                Call(button, "OnClick", System.EventArgs.Empty);
+                Assert.Equal(0, clicks);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                button.IsEnabled = true;
+                Assert.Same(normal, button.Image);
+                Call(button, "OnClick", System.EventArgs.Empty);
+                Assert.Equal(1, clicks);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+        }
     }
 }
