@@ -623,6 +623,7 @@ namespace AppClient
         #endregion
         public void SetFilterList(List<string> outlist, string currChn)
         {
+            _filterList = outlist;
             DevMess _mess = CSysMess.CurDevRow["mess"] as DevMess;
             // Overlay keys are copied into an array first, because entries are removed while
             // iterating.
