@@ -57,15 +57,15 @@ namespace AppClient.Tests
             l.Start();
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
+            // Mono keeps the loaded configuration and its RefreshSection does nothing, so the setting goes into the loaded one.
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Configuration config = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(system);
+            config.AppSettings.Settings.Add("DevicePort", port.ToString());
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "stubs/DspDevice/bin/Debug/net48/DspDevice.exe"))) dir = Path.GetDirectoryName(dir);
             Process p = Process.Start(new ProcessStartInfo("mono", "stubs/DspDevice/bin/Debug/net48/DspDevice.exe " + port)
             { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true });
             p.StandardOutput.ReadLine();
-            // Mono keeps the loaded configuration and its RefreshSection does nothing, so the setting goes into the loaded one.
-            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            Configuration config = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(system);
-            config.AppSettings.Settings.Add("DevicePort", port.ToString());
             return p;
         }
 
