@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using AppControl;
 using DevOperate;
@@ -190,9 +191,16 @@ namespace AppClient
             {
                 DataSend.Disconnect(CSysMess.CurDevRow);
             }
-            else if (!DataSend.Connect(CSysMess.CurDevRow))
+            else
             {
-                AppCommon.ShowTips("M0008");
+                try
+                {
+                    DataSend.Connect(CSysMess.CurDevRow);
+                }
+                catch (SocketException)
+                {
+                    AppCommon.ShowTips("M0008");
+                }
             }
             this.RefreshForm();
         }
