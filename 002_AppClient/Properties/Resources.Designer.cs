@@ -1,0 +1,77 @@
+namespace AppClient.Properties
+{
+    /// <summary>
+    /// 强类型资源类，用于查找本地化的字符串等。
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal Resources()
+        {
+        }
+
+        /// <summary>
+        /// 返回此类使用的缓存的 ResourceManager 实例。
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("AppClient.Properties.Resources", typeof(Resources).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+
+        /// <summary>
+        /// 使用此强类型资源类，为所有资源查找重写当前线程的 CurrentUICulture 属性。
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture
+        {
+            get { return resourceCulture; }
+            set { resourceCulture = value; }
+        }
+
+        internal static System.Drawing.Bitmap aux_ch
+        {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("aux_ch", resourceCulture))); }
+        }
+
+        internal static System.Drawing.Bitmap aux_en
+        {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("aux_en", resourceCulture))); }
+        }
+
+        internal static System.Drawing.Bitmap main_ch
+        {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("main_ch", resourceCulture))); }
+        }
+
+        internal static System.Drawing.Bitmap main_en
+        {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("main_en", resourceCulture))); }
+        }
+
+        internal static System.Drawing.Bitmap normal
+        {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("normal", resourceCulture))); }
+        }
+
+        internal static System.Drawing.Bitmap save
+        {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("save", resourceCulture))); }
+        }
+    }
+}
