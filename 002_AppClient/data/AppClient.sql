@@ -56,7 +56,6 @@ insert into LangSet values ('M0008', '', '', '设备未连接！', 'The device i
 insert into LangSet values ('M0010', '', '', '预设已保存。', 'The preset has been saved.');
 insert into LangSet values ('M0011', '', '', '调用预设将覆盖当前的设置，确定吗？', 'Recalling the preset overwrites the current settings. Continue?');
 insert into LangSet values ('M0052', '', '', '该预设已保存过，要覆盖吗？', 'This preset is already saved. Overwrite it?');
-insert into LangSet values ('M0053', '', '', '请选择要删除的预设。', 'Select the presets to delete.');
 insert into LangSet values ('C0038', '', '', '确定', 'OK');
 insert into LangSet values ('C0071', '', '', '主音量', 'Main');
 insert into LangSet values ('C0072', '', '', '低音', 'Sub');
@@ -66,7 +65,6 @@ insert into LangSet values ('C0082', '', '', '断开', 'Disconnect');
 insert into LangSet values ('C0083', '', '', 'English', '中文');
 insert into LangSet values ('C0084', '', '', '删除预设', 'Delete presets');
 insert into LangSet values ('C0085', '', '', '删除', 'Delete');
-insert into LangSet values ('C0086', '', '', '取消', 'Cancel');
 
 -- Control texts by form and control name (AppCommon.SetText).
 insert into LangSet values ('', 'Frm002', 'btn_Freq', '频率', 'FREQ');

@@ -24,8 +24,8 @@ namespace AppClient
             this.ClientSize = new Size(200, 198);
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = AppCommon.GetText("C0091");
-            this.btn_Delete.Text = AppCommon.GetText("C0092");
+            this.Text = AppCommon.GetText("C0084");
+            this.btn_Delete.Text = AppCommon.GetText("C0085");
 
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             for (int no = 0; no < mess.PresetFlag.Length; no++)
