@@ -336,6 +336,10 @@ namespace AppClient
                 this.tBar.Minimum = min;
                 this.tBar.Maximum = max;
             }
+            // Arrow keys and the wheel step the gain by MouseWheelIncrement, Fc and Q by a
+            // hundredth of their log range; a click on the track moves a tenth of the range.
+            this.tBar.SmallChange = gain ? (int)Math.Round(this._mouseWheelIncrement * 100) : (max - min) / 100;
+            this.tBar.LargeChange = (max - min) / 10;
             this.tBar.TickFrequency = Math.Max(1, (max - min) / 6);
             this.tBar.SmallTickFrequency = Math.Max(1, (max - min) / 18);
             this.upDowTxt.MinValue = this._lo;
@@ -381,13 +385,11 @@ namespace AppClient
         }
 
         /// <summary>
-        /// The slider does not move on the wheel: one notch steps the gain by
-        /// MouseWheelIncrement, or Fc and Q by a hundredth of their log range.
+        /// The slider does not move on the wheel: one notch steps it by SmallChange.
         /// </summary>
         private void tBar_MouseWheel(object sender, MouseEventArgs e)
         {
-            int step = this._valueType == ChangeType.Gain ? (int)Math.Round(this._mouseWheelIncrement * 100) : (this.tBar.Maximum - this.tBar.Minimum) / 100;
-            int b = this.tBar.Value + (e.Delta > 0 ? step : -step);
+            int b = this.tBar.Value + (e.Delta > 0 ? this.tBar.SmallChange : -this.tBar.SmallChange);
             this.tBar.Value = Math.Max(this.tBar.Minimum, Math.Min(this.tBar.Maximum, b));
             this.UserEdit(this.FromBar(this.tBar.Value), false);
         }

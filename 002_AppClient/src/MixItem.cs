@@ -106,7 +106,14 @@ namespace AppClient
         {
             Graphics g = pe.Graphics;
             Color blue = Color.FromArgb(0, 162, 233);
-            g.Clear(this._acted ? Color.FromArgb(220, 240, 252) : this.BackColor);
+            base.OnPaint(pe);
+            if (this._acted)
+            {
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(220, 240, 252)))
+                {
+                    g.FillRectangle(brush, this.ClientRectangle);
+                }
+            }
             ControlPaint.DrawCheckBox(g, new Rectangle(3, (this.Height - 13) / 2, 13, 13), this._selected ? ButtonState.Checked | ButtonState.Flat : ButtonState.Flat);
             TextRenderer.DrawText(g, this._mText, this.Font, new Rectangle(20, 0, this.Width - 20, this.Height), this._acted ? blue : this.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
         }
