@@ -1,5 +1,3 @@
-// Compiled once the test project references 002_AppClient (define APPCLIENT then, or drop this #if).
-#if APPCLIENT
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -9,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using DevOperate;
@@ -17,6 +14,7 @@ using Xunit;
 
 namespace AppClient.Tests
 {
+    [Collection("Device")]
     public class ProtocolTests
     {
         static DataTable Table(string columns, params string[] rows)
@@ -42,31 +40,6 @@ namespace AppClient.Tests
             devs.Columns.Add("mess", typeof(object));
             devs.Columns.Add("defdt", typeof(object));
             return devs.Rows.Add(Guid.NewGuid().ToString(), "P1", mess, param);
-        }
-
-        static bool Until(Func<bool> done)
-        {
-            for (int i = 0; i < 500 && !done(); i++) Thread.Sleep(10);
-            return done();
-        }
-
-        /// <summary>Starts the built stand-in on a free port and points the DevicePort setting at it.</summary>
-        static Process StartDevice()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            // Mono keeps the loaded configuration and its RefreshSection does nothing, so the setting goes into the loaded one.
-            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            Configuration config = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(system);
-            config.AppSettings.Settings.Add("DevicePort", port.ToString());
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs/DspDevice/bin/Debug/net48/DspDevice.exe"))) dir = Path.GetDirectoryName(dir);
-            Process p = Process.Start(new ProcessStartInfo("mono", "stubs/DspDevice/bin/Debug/net48/DspDevice.exe " + port)
-            { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true });
-            p.StandardOutput.ReadLine();
-            return p;
         }
 
         [Fact]
@@ -113,7 +86,7 @@ namespace AppClient.Tests
             DataReceive.VuEvents onVu = key => { lock (vus) vus.Add(key); };
             DataReceive.RecAckEvents += onAck;
             DataReceive.DspVuEvents += onVu;
-            Process device = StartDevice();
+            Process device = TestApp.StartDevice();
             try
             {
                 DataRow row = DeviceRow();
@@ -126,12 +99,12 @@ namespace AppClient.Tests
                 FrameBuild.BuildFrame(row, mess.McuGainList["Main"], 26, false);
                 FrameBuild.BuildFrame(row, new ProPresetSave { PresetNo = 3, PresetName = Encoding.UTF8.GetBytes("POS1") }, 9, false);
                 FrameBuild.BuildFrame(row, new ProPresetLoad { LoadNo = 3 }, 10, false);
-                Assert.True(Until(() => { lock (acks) return acks.Count == 4; }));
+                Assert.True(TestApp.Until(() => { lock (acks) return acks.Count == 4; }));
                 Assert.All(acks, a => Assert.Equal(guid + " 0", a));
 
                 // A level reply lands in DspVuList[mode] in its order, then DspVuEvents names the device.
                 FrameBuild.BuildVuFrame(row);
-                Assert.True(Until(() => { lock (vus) return vus.Count == 1; }));
+                Assert.True(TestApp.Until(() => { lock (vus) return vus.Count == 1; }));
                 Assert.Equal(guid, vus[0]);
                 Assert.All(mess.DspVuList[0].Values, v => Assert.InRange(v.DspVu.Level, -40.5f, 0.5f));
                 Assert.Equal(-80f, mess.DspVuList[1]["In6"].DspVu.Level);
@@ -156,7 +129,7 @@ namespace AppClient.Tests
 
                 // The device going away clears Online; then nothing is queued.
                 device.Kill();
-                Assert.True(Until(() => !mess.Online));
+                Assert.True(TestApp.Until(() => !mess.Online));
                 FrameBuild.BuildFrame(row, mess.GainList["Out0"], 5, false);
                 Assert.Empty(DataSend.DevFrameList[guid]);
             }
@@ -169,4 +142,3 @@ namespace AppClient.Tests
         }
     }
 }
-#endif
