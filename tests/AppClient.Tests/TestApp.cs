@@ -34,6 +34,7 @@ namespace AppClient.Tests
         const string Exe = "stubs/DspDevice/bin/Debug/net48/DspDevice.exe";
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         static Process _device;
+        static System.Windows.Forms.Timer _answer;
 
         /// <summary>Every line the stand-in printed for a command it applied.</summary>
         public static readonly List<string> DeviceLines = new List<string>();
@@ -68,6 +69,7 @@ namespace AppClient.Tests
         public static FrmMain Start(bool connect = true)
         {
             if (CSysMess.CurDevRow != null) DataSend.Disconnect(CSysMess.CurDevRow);
+            if (_answer != null) _answer.Dispose();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             CSysMess.SysLang = "L001";
             CSysMess.IsReadVu = true;
@@ -137,13 +139,14 @@ namespace AppClient.Tests
         }
 
         /// <summary>
-        /// Answers the next message box with the given button, as a user would; the returned list
-        /// receives the text of each box answered.
+        /// Answers the next message boxes with the given button, as a user would, until the next
+        /// Answer or Start; the returned list receives the text of each box answered.
         /// </summary>
         public static List<string> Answer(DialogResult result)
         {
             List<string> texts = new List<string>();
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            if (_answer != null) _answer.Dispose();
+            System.Windows.Forms.Timer t = _answer = new System.Windows.Forms.Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
