@@ -69,6 +69,7 @@ namespace AppClient.Tests
         public static FrmMain Start(bool connect = true)
         {
             if (CSysMess.CurDevRow != null) DataSend.Disconnect(CSysMess.CurDevRow);
+            if (_answer != null) _answer.Dispose();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             CSysMess.SysLang = "L001";
             CSysMess.IsReadVu = true;
@@ -138,13 +139,13 @@ namespace AppClient.Tests
         }
 
         /// <summary>
-        /// Answers the message boxes that follow with the given button, as a user would, until the
-        /// next Answer replaces it; the returned list receives the text of each box answered.
+        /// Answers the next message boxes with the given button, as a user would, until the next
+        /// Answer or Start; the returned list receives the text of each box answered.
         /// </summary>
         public static List<string> Answer(DialogResult result)
         {
             List<string> texts = new List<string>();
-            if (_answer != null) _answer.Stop();
+            if (_answer != null) _answer.Dispose();
             System.Windows.Forms.Timer t = _answer = new System.Windows.Forms.Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
