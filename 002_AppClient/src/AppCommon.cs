@@ -62,7 +62,7 @@ namespace AppClient
         /// </summary>
         public static string FindOtherChannel(string chn)
         {
-            DataRow[] rows = OutSetDt.Select("chn='" + chn.Replace("'", "''") + "'");
+            DataRow[] rows = OutSetDt.Select("chn='" + chn + "'");
             return rows.Length > 0 ? rows[0]["link"].ToString() : "";
         }
         #endregion
@@ -73,7 +73,7 @@ namespace AppClient
         /// </summary>
         public static string GetText(string code)
         {
-            DataRow[] rows = LangDt.Select("code='" + code.Replace("'", "''") + "'");
+            DataRow[] rows = LangDt.Select("code='" + code + "'");
             return rows.Length > 0 ? rows[0][CSysMess.SysLang].ToString() : code;
         }
 
@@ -82,7 +82,7 @@ namespace AppClient
         /// </summary>
         public static void SetText(Form form)
         {
-            foreach (DataRow row in LangDt.Select("frm='" + form.Name.Replace("'", "''") + "'"))
+            foreach (DataRow row in LangDt.Select("frm='" + form.Name + "'"))
             {
                 foreach (Control c in form.Controls.Find(row["ctrl"].ToString(), true))
                 {
@@ -113,8 +113,6 @@ namespace AppClient
         public static void SetBar(Form fm)
         {
             FrmBar bar = new FrmBar();
-            bar.Name = "FrmBar";
-            bar.TopLevel = false;
             fm.Controls.Add(bar);
             bar.Location = new Point((fm.ClientSize.Width - bar.Width) / 2, (fm.ClientSize.Height - bar.Height) / 2);
             bar.Show();
