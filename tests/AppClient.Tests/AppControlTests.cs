@@ -3,17 +3,12 @@ using System.Reflection;
 using System.Windows.Forms;
 using AppControl;
 using Xunit;
+using static AppClient.Tests.TestApp;
 
 namespace AppClient.Tests
 {
     public class AppControlTests
     {
-        static void Call(object target, string method, params object[] args)
-        {
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(target, args);
-        }
-
         static Color Paint(MyInputLevel level, int y)
         {
             using (Bitmap bmp = new Bitmap(level.Width, level.Height))

@@ -1,26 +1,15 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using AppControl;
 using Xunit;
+using static AppClient.Tests.TestApp;
 
 namespace AppClient.Tests
 {
     public class ClientControlTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         static readonly MouseEventArgs Left = new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0);
-
-        static void Call(object target, string method, params object[] args)
-        {
-            target.GetType().GetMethod(method, Any).Invoke(target, args);
-        }
-
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, Any).GetValue(target);
-        }
 
         [Fact]
         public void SelectButtonTogglesBeforeClickAndIsSilentWhileDisabled()

@@ -45,8 +45,7 @@ namespace AppClient.Tests
 
         static void Mouse(EqualizerList eq, string method, int x, int y)
         {
-            typeof(EqualizerList).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(eq, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            TestApp.Call(eq, method, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
         [Fact]
