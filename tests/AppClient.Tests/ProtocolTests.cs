@@ -86,6 +86,8 @@ namespace AppClient.Tests
             DataReceive.VuEvents onVu = key => { lock (vus) vus.Add(key); };
             DataReceive.RecAckEvents += onAck;
             DataReceive.DspVuEvents += onVu;
+            // A main window left connected by an earlier test would add its own acks and levels.
+            if (CSysMess.CurDevRow != null) DataSend.Disconnect(CSysMess.CurDevRow);
             Process device = TestApp.StartDevice();
             try
             {
