@@ -72,7 +72,7 @@ namespace AppControl
         /// <summary>
         /// 当前值
         /// </summary>
-        [Category("附加属性"), DefaultValue(-10)]
+        [Category("附加属性"), DefaultValue(-30)]
         [Description("当前值")]
         public float Value
         {
@@ -89,7 +89,7 @@ namespace AppControl
         /// <summary>
         /// 指示控件显示多少个格子
         /// </summary>
-        [Category("附加属性"), DefaultValue(10)]
+        [Category("附加属性"), DefaultValue(12)]
         [Description("指示控件显示多少个格子")]
         public int StepCount
         {
@@ -112,8 +112,8 @@ namespace AppControl
 
             Graphics g = pe.Graphics;
 
-            //总值=最大值与最小值的绝对值加在一起
-            float totalValue = Math.Abs(this._maxValue) + Math.Abs(this._minValue);
+            //总值=最大值与最小值之差
+            float totalValue = this._maxValue - this._minValue;
 
             //总高度=控件的高度
             float totalHeight = this.Height;
@@ -183,16 +183,20 @@ namespace AppControl
             }
 
             //绘制格子
+            Pen pgrid = new Pen(Color.Black, 1.5f);
             for (int i = 1; i < this._stepCount; i++)
             {
-                g.DrawLine(new Pen(Color.Black, 1.5f), 0, i * stepHeight, this.Width, i * stepHeight);
+                g.DrawLine(pgrid, 0, i * stepHeight, this.Width, i * stepHeight);
             }//for
+            pgrid.Dispose();
 
             //绘制边框
-            g.DrawLine(new Pen(Color.FromArgb(100, Color.Black)), 0, 0, 0, this.Height - 2);
-            g.DrawLine(new Pen(Color.FromArgb(100, Color.Black)), 0, 0, this.Width - 2, 0);
-            g.DrawLine(new Pen(Color.FromArgb(100, Color.Black)), this.Width - 1, this.Height - 1, 0, this.Height - 1);
-            g.DrawLine(new Pen(Color.FromArgb(100, Color.Black)), this.Width - 1, this.Height - 1, this.Width - 1, 0);
+            Pen pborder = new Pen(Color.FromArgb(100, Color.Black));
+            g.DrawLine(pborder, 0, 0, 0, this.Height - 2);
+            g.DrawLine(pborder, 0, 0, this.Width - 2, 0);
+            g.DrawLine(pborder, this.Width - 1, this.Height - 1, 0, this.Height - 1);
+            g.DrawLine(pborder, this.Width - 1, this.Height - 1, this.Width - 1, 0);
+            pborder.Dispose();
         }//OnPaint
 
         #endregion

@@ -223,7 +223,7 @@ namespace AppControl
         /// <summary>
         /// 否以图片显示UI
         /// </summary>
-        [Category("附加属性"), Description("否以图片显示UI"), DefaultValue(200)]
+        [Category("附加属性"), Description("否以图片显示UI"), DefaultValue(false)]
         public bool DrawImage
         {
             set { this._drawimage = value; this.Invalidate(); }
@@ -311,28 +311,35 @@ namespace AppControl
             // size.
             if (_drawimage)
             {
-                // The resource bitmaps are copied and cloned again on every paint. The clones are
-                // kept in fields that are replaced on the next paint.
-                Bitmap bitmap = new Bitmap(global::AppControl.Properties.Resources.circle_normal);
+                // The resource bitmaps are loaded and cloned again on every paint. Each loaded
+                // bitmap is disposed once drawn; the clones are kept in fields and disposed when
+                // the next paint replaces them.
+                Bitmap bitmap = global::AppControl.Properties.Resources.circle_normal;
+                if (this._normal != null) this._normal.Dispose();
                 _normal = bitmap.Clone(new Rectangle(0, 0, bitmap.Width, bitmap.Height),System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                 g.DrawImage(this._normal, 0, 0, bitmap.Width, bitmap.Height);
                 if (enter)
                 {
-                    Bitmap bitmap2 = new Bitmap(global::AppControl.Properties.Resources.circle_move);
+                    Bitmap bitmap2 = global::AppControl.Properties.Resources.circle_move;
+                    if (this._hover != null) this._hover.Dispose();
                     this._hover = bitmap2.Clone(new Rectangle(0, 0, bitmap2.Width, bitmap2.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                     g.DrawImage(this._hover, 0, 0, bitmap2.Width, bitmap2.Height);
+                    bitmap2.Dispose();
                 }
                 if (press)
                 {
-                    Bitmap bitmap3 = new Bitmap(global::AppControl.Properties.Resources.circle_down);
+                    Bitmap bitmap3 = global::AppControl.Properties.Resources.circle_down;
+                    if (this._pressed != null) this._pressed.Dispose();
                     this._pressed = bitmap3.Clone(new Rectangle(0, 0, bitmap3.Width, bitmap3.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                     g.DrawImage(this._pressed, 0, 0, bitmap3.Width, bitmap3.Height);
+                    bitmap3.Dispose();
 
                 }
 
                 Rectangle r0 = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
+                bitmap.Dispose();
                 Color textRectangleColor = this.Enabled ? this.ForeColor : SystemColors.GrayText;
-                TextRenderer.DrawText(g, this.Text, this.Font, r0, textRectangleColor, GetTextFormatFlags(this.TextAlign, this.RightToLeft == RightToLeft.No));
+                TextRenderer.DrawText(g, this.Text, this.Font, r0, textRectangleColor, GetTextFormatFlags(this.TextAlign, this.RightToLeft == RightToLeft.Yes));
 
 
             }
@@ -397,7 +404,7 @@ namespace AppControl
                 }
             }
             Color textRectangleColor = this.Enabled ? this.ForeColor : SystemColors.GrayText;
-            TextRenderer.DrawText(g, this.Text, this.Font, r, textRectangleColor, GetTextFormatFlags(this.TextAlign, this.RightToLeft == RightToLeft.No));
+            TextRenderer.DrawText(g, this.Text, this.Font, r, textRectangleColor, GetTextFormatFlags(this.TextAlign, this.RightToLeft == RightToLeft.Yes));
 
             }
             
@@ -414,7 +421,10 @@ namespace AppControl
         {
             Rectangle r = new Rectangle(0, 0, this.Width, this.Height);
             GraphicsPath pth = DrawHelper.CreatePath(r, 4, this._ellipse);
+            Region old = this.Region;
             this.Region = new Region(pth);
+            pth.Dispose();
+            if (old != null) old.Dispose();
         }
 
         private Image _hover;

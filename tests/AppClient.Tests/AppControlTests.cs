@@ -1,4 +1,6 @@
+using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AppControl;
@@ -35,6 +37,12 @@ namespace AppClient.Tests
             // Below the minimum nothing is filled.
             level.Value = -90;
             Assert.NotEqual(Color.FromArgb(65, 222, 48).ToArgb(), Paint(level, 115).ToArgb());
+            // A range of one sign scales by its span: 70 of 10..130 fills the lower half.
+            MyInputLevel positive = new MyInputLevel { Width = 10, Height = 120, MinValue = 10, MaxValue = 130, Value = 70 };
+            Assert.Equal(Color.FromArgb(65, 222, 48).ToArgb(), Paint(positive, 65).ToArgb());
+            // The designer keeps a StepCount other than the 12 a new meter has.
+            level.StepCount = 10;
+            Assert.True(TypeDescriptor.GetProperties(level)["StepCount"].ShouldSerializeValue(level));
         }
 
         [Fact]
@@ -51,6 +59,19 @@ namespace AppClient.Tests
             Call(button, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             Call(button, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 100, 5, 0));
             Assert.Equal(ControlState.Normal, state.GetValue(button));
+            // Left-aligned text in left-to-right layout is drawn on the left.
+            button.Size = new Size(200, 20);
+            button.Text = "IIII";
+            button.TextAlign = ContentAlignment.MiddleLeft;
+            button.ForeColor = Color.Red;
+            using (Bitmap bmp = new Bitmap(200, 20))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                Call(button, "OnPaint", new PaintEventArgs(g, new Rectangle(0, 0, 200, 20)));
+                int[] red = Enumerable.Range(0, 200 * 20).Where(i => { Color c = bmp.GetPixel(i % 200, i / 200); return c.R > 150 && c.G < 100 && c.B < 100; }).Select(i => i % 200).ToArray();
+                Assert.NotEmpty(red);
+                Assert.True(red.Max() < 50);
+            }
         }
 
         [Fact]
