@@ -324,7 +324,8 @@ namespace AppClient
 
             frm2.RefreshHlp();
 
-            //刷新曲线
+            //刷新曲线 (a pending low-pass send goes out first)
+            if (tmHlp.Enabled && tmHlp.HlpfType != "H") tmHlp_Elapsed(tmHlp, null);
             tmHlp.HlpfType = "H";
             tmHlp.Enabled = true;
         }
@@ -347,7 +348,8 @@ namespace AppClient
 
             frm2.RefreshHlp();
 
-            //刷新曲线
+            //刷新曲线 (a pending high-pass send goes out first)
+            if (tmHlp.Enabled && tmHlp.HlpfType != "L") tmHlp_Elapsed(tmHlp, null);
             tmHlp.HlpfType = "L";
             tmHlp.Enabled = true;
         }
@@ -828,12 +830,13 @@ namespace AppClient
         }
         /// <summary>
         /// Acknowledgement handler for the preset recall. Each successful ack sends the next queued
-        /// frame, so frames go out strictly one at a time. A non-zero error code returns early and
-        /// sends nothing more, which leaves _isRead set and the main form disabled.
+        /// frame, so frames go out strictly one at a time. A non-zero error code during a recall
+        /// sends nothing more and ends the recall as the last ack does, so the main form is
+        /// usable again.
         /// </summary>
         private void ReadForAck(string key,uint err)
         {
-            if (err != 0x00) return;
+            if (err != 0x00 && !_isRead) return;
 
             if (this.IsHandleCreated)
             {
@@ -859,9 +862,9 @@ namespace AppClient
                     FrmBar frmBar = fm.Controls["FrmBar"] as FrmBar;
 
                     // An empty queue means the final frame, the load command, has been
-                    // acknowledged. This is the point to re-enable the main form, restore VU
-                    // reading and close the bar.
-                    if (_tempDic.Count == 0)
+                    // acknowledged; an error ends the recall early. This is the point to
+                    // re-enable the main form, restore VU reading and close the bar.
+                    if (_tempDic.Count == 0 || err != 0x00)
                     {
                         mess.PresetIndex = (byte)0;
                         mess.BootPreset = (uint)PresetLoadNo;

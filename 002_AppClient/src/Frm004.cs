@@ -51,8 +51,10 @@ namespace AppClient
         public void InitilFrom()
         {
             DevMess dMess = CSysMess.CurDevRow["mess"] as DevMess;
-            // Resets the selection to Out0, the fader the designer marks active.
+            // Resets the selection to Out0 and marks only that output fader active.
             _chn = "Out0";
+            foreach (Control c in pnl.Controls)
+                if (c is LevelBar && c.Name != "Main" && c.Name != "Sub") (c as LevelBar).Activity = c.Name == _chn;
         }
         public void RefreshForm()
         {
@@ -124,16 +126,17 @@ namespace AppClient
             }
             // Throttles sends during a drag: tm_Send has a 200 ms interval and a
             // SynchronizingObject of this form, so Elapsed runs on the UI thread. Enabling an
-            // already running timer does not restart it, and Channel holds whichever fader changed
-            // last.
+            // already running timer does not restart it. A send still pending for another fader
+            // goes out first, as Channel then names this fader.
+            if (tm_Send.Enabled && tm_Send.Channel != lvb.Name) tm_Send_Elapsed(tm_Send, null);
             tm_Send.Channel = lvb.Name;
             tm_Send.Enabled = true;
         }
         private void level_BarMouseUp(object sender, MouseEventArgs e)
         {
-            // Cancels any pending timed send before sending the released fader's final value at
-            // once.
-            tm_Send.Enabled = false;
+            // Sends any pending timed send, with its linked faders, before sending the released
+            // fader's final value at once.
+            if (tm_Send.Enabled) tm_Send_Elapsed(tm_Send, null);
             LevelBar lvb = sender as LevelBar;
             DevMess devMess = CSysMess.CurDevRow["mess"] as DevMess;
             if (devMess.GainList.ContainsKey(lvb.Name))
@@ -151,8 +154,9 @@ namespace AppClient
         }
         private void level_MuteButtonClick(object sender, EventArgs e)
         {
-            // Cancels a pending value send so it does not follow the mute frames.
-            tm_Send.Enabled = false;
+            // Sends a pending value change first, so it is not lost and does not follow the mute
+            // frames.
+            if (tm_Send.Enabled) tm_Send_Elapsed(tm_Send, null);
             LevelBar lvb = sender as LevelBar;
             DevMess devMess = CSysMess.CurDevRow["mess"] as DevMess;
             if (devMess.GainList.ContainsKey(lvb.Name))

@@ -58,6 +58,8 @@ namespace AppClient
         {
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             _chn = "Out0";
+            foreach (Control c in this.pnl.Controls)
+                if (c is LevelBar) (c as LevelBar).Activity = c.Name == _chn;
         }
 
         /// <summary>
@@ -165,7 +167,9 @@ namespace AppClient
                 }
             }
             // Only the last edited channel is remembered. The Elapsed handler sends it together
-            // with every linked channel, so several quick edits lead to one send.
+            // with every linked channel, so several quick edits of one channel lead to one send;
+            // a send still pending for another channel goes out first.
+            if (this.tm_Send.Enabled && this.tm_Send.Channel != lvl.Name) this.tm_Send_Elapsed(this.tm_Send, null);
             this.tm_Send.Channel = lvl.Name;
             this.tm_Send.Enabled = true;
 
@@ -177,8 +181,8 @@ namespace AppClient
         /// </summary>
         private void level_MuteButtonClick(object sender, EventArgs e)
         {
-            // Stops the delay timer from firing while this handler is building gain frames.
-            this.tm_Send.Enabled = false;
+            // Sends a pending delay change first; the gain frames below do not carry it.
+            if (this.tm_Send.Enabled) this.tm_Send_Elapsed(this.tm_Send, null);
             LevelBar lvl = sender as LevelBar;
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             mess.GainList[lvl.Name].Gain.Phase = lvl.MuteValue;

@@ -13,10 +13,11 @@ namespace AppClient
     {
         private MyNewTrackBar tBar;
         /// <summary>
-        /// These defaults match the designer's slider range of -4000..1500. The text box range is
-        /// only pushed when MaxValue or MinValue is set.
+        /// These defaults match the designer's slider range of -4000..1500 and the 0 that the
+        /// slider and the text box start at. The text box range is only pushed when MaxValue or
+        /// MinValue is set.
         /// </summary>
-        private float _value = -40;
+        private float _value = 0;
         private float _maxValue = 15;
         private float _minValue = -40;
         private int _tickFrequency = 5;
@@ -222,9 +223,9 @@ namespace AppClient
             }
             set
             {
-                // Passed unscaled, unlike TickFrequency.
+                // Scaled to slider units like TickFrequency, e.g. 2 dB per small tick becomes 200.
                 _smallTickFrequency = value;
-                tBar.SmallTickFrequency = Convert.ToInt32(_smallTickFrequency);
+                tBar.SmallTickFrequency = Convert.ToInt32(_smallTickFrequency * 100);
             }
         }
         [Category("附加属性"), Description("滑块为响应键盘输入（箭头键）而移动的位置数")]
@@ -539,7 +540,7 @@ namespace AppClient
         void upDowTxt_LostFocus(object sender, EventArgs e)
         {
             _lostfocus = true;
-            base.OnLostFocus(e);
+            this.OnLostFocus(e);
         }
         protected override void OnLostFocus(EventArgs e)
         {
@@ -835,9 +836,9 @@ namespace AppClient
                         }
                         break;
                     case Keys.Right:
-                        // Left and Right do not change the level. They inject keystrokes through
-                        // SendKeys into the active window.
-                        SendKeys.Send("-{TAB}");
+                        // Left and Right do not change the level. They move the focus to the next
+                        // or previous control by sending Tab or Shift+Tab through SendKeys.
+                        SendKeys.Send("{TAB}");
                         break;
                     case Keys.Left:
                         SendKeys.Send("+{TAB}");

@@ -76,6 +76,12 @@ namespace AppClient.Tests
                 Assert.Equal(0f, out1.Value);
                 Assert.Equal(0f, Mess.GainList["Out1"].Gain.Value);
                 Assert.True(DeviceSaid("write Out1 gain=0.0", from));
+                // A click on the track released before the throttled send still sends the linked fader.
+                from = DeviceCount;
+                MyNewTrackBar bar = Field<MyNewTrackBar>(out0, "tBar");
+                Call(bar, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 89, 0));
+                Call(bar, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 2, 89, 0));
+                Assert.True(DeviceSaid("write Out1 gain=-1.0", from));
                 // Main goes to McuGainList and out as an MCU gain.
                 from = DeviceCount;
                 Edit(Bar(p, "Main"), -20);
@@ -125,6 +131,11 @@ namespace AppClient.Tests
                 Assert.Equal(1, out3.MuteValue);
                 Assert.True(DeviceSaid("write Out2 gain=0.0 mute=0 phase=1", from));
                 Assert.True(DeviceSaid("write Out3 gain=0.0 mute=0 phase=1", from));
+                // A delay still waiting for its send goes out when a phase button is pressed.
+                from = DeviceCount;
+                Edit(Bar(p, "Out4"), 7);
+                Press(Bar(p, "Out4"), "btn_Mute");
+                Assert.True(DeviceSaid("write Out4 delay=7 ms", from));
             }
         }
 

@@ -176,6 +176,14 @@ namespace AppClient.Tests
                     Assert.Equal(6f, (Field<Control>(Page<Frm002>(), "pnl_Eqc").Controls["eqc_3"] as EqControl).Gain);
                     Assert.Equal(3u, m.BootPreset);
                     Assert.True(Btn("r_3").Selected);
+
+                    // An error ack from the device ends a recall: the bar closes and the window is usable again.
+                    Click(Btn("r_3"));
+                    Assert.True(Field<bool>(f3, "_isRead"));
+                    Call(f3, "ReadForAck", CSysMess.CurDevRow["guid"].ToString(), 1u);
+                    Assert.False(Field<bool>(f3, "_isRead"));
+                    Assert.True(Until(() => fm.Controls["FrmBar"] == null));
+                    Assert.True(fm.Controls.Cast<Control>().All(c => c.Enabled));
                 }
                 finally
                 {
