@@ -324,7 +324,8 @@ namespace AppClient
 
             frm2.RefreshHlp();
 
-            //刷新曲线 (a pending low-pass send goes out first)
+            //刷新曲线
+            // A pending low-pass send goes out first.
             if (tmHlp.Enabled && tmHlp.HlpfType != "H") tmHlp_Elapsed(tmHlp, null);
             tmHlp.HlpfType = "H";
             tmHlp.Enabled = true;
@@ -348,7 +349,8 @@ namespace AppClient
 
             frm2.RefreshHlp();
 
-            //刷新曲线 (a pending high-pass send goes out first)
+            //刷新曲线
+            // A pending high-pass send goes out first.
             if (tmHlp.Enabled && tmHlp.HlpfType != "L") tmHlp_Elapsed(tmHlp, null);
             tmHlp.HlpfType = "L";
             tmHlp.Enabled = true;

@@ -51,10 +51,9 @@ namespace AppClient
         public void InitilFrom()
         {
             DevMess dMess = CSysMess.CurDevRow["mess"] as DevMess;
-            // Resets the selection to Out0 and marks only that output fader active.
+            // Resets the selection to Out0 and marks only that output fader active, as pressing it does.
+            level_MouseDown(Out0, null);
             _chn = "Out0";
-            foreach (Control c in pnl.Controls)
-                if (c is LevelBar && c.Name != "Main" && c.Name != "Sub") (c as LevelBar).Activity = c.Name == _chn;
         }
         public void RefreshForm()
         {

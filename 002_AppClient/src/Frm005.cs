@@ -57,9 +57,9 @@ namespace AppClient
         public void InitilFrom()
         {
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
+            // Marks only Out0 active, as pressing it does.
+            this.level_MouseDown(this.Out0, null);
             _chn = "Out0";
-            foreach (Control c in this.pnl.Controls)
-                if (c is LevelBar) (c as LevelBar).Activity = c.Name == _chn;
         }
 
         /// <summary>
