@@ -540,7 +540,7 @@ namespace AppClient
         void upDowTxt_LostFocus(object sender, EventArgs e)
         {
             _lostfocus = true;
-            this.OnLostFocus(e);
+            base.OnLostFocus(e);
         }
         protected override void OnLostFocus(EventArgs e)
         {

@@ -96,6 +96,14 @@ namespace AppClient.Tests
         }
 
         [Fact]
+        public void LevelBarUpKeyStepsFromTheZeroItShows()
+        {
+            LevelBar bar = new LevelBar();
+            Call(bar, "ProcessCmdKey", Message.Create(IntPtr.Zero, 0x100, IntPtr.Zero, IntPtr.Zero), Keys.Up);
+            Assert.Equal(0.1f, bar.Value);
+        }
+
+        [Fact]
         public void MixItemClickTogglesSelectedBeforeClick()
         {
             MixItem item = new MixItem();
