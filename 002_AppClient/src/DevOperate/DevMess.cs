@@ -110,15 +110,18 @@ namespace DevOperate
             string[] fcs = def("PEQ", "Out", "Fc").Split(',');
             Peq peq = new Peq { Type = byte.Parse(def("PEQ", "Out", "Type")), Gain = float.Parse(def("PEQ", "Out", "Gain")), Q = float.Parse(def("PEQ", "Out", "Q")), Bypass = byte.Parse(def("PEQ", "Out", "Bypass")) };
             Gain gain = new Gain { Value = float.Parse(def("Gain", "Out", "Value")), Mute = byte.Parse(def("Gain", "Out", "Mute")), Phase = byte.Parse(def("Gain", "Out", "Phase")) };
+            Hlpf hpf = new Hlpf { Type = byte.Parse(def("HPF", "Out", "Type")), Fc = uint.Parse(def("HPF", "Out", "Fc")), Bypass = byte.Parse(def("HPF", "Out", "Bypass")) };
+            Hlpf lpf = new Hlpf { Type = byte.Parse(def("LPF", "Out", "Type")), Fc = uint.Parse(def("LPF", "Out", "Fc")), Bypass = byte.Parse(def("LPF", "Out", "Bypass")) };
+            Delay delay = new Delay { Time = float.Parse(def("Delay", "Out", "Time")) };
             foreach (DataRow o in outSet.Rows)
             {
                 string chn = o["chn"].ToString();
                 byte c = Number(chn);
                 this.PeqList[chn] = fcs.Select((fc, i) => new ProPeq { Module = ProParam.PEQ, Channel = c, Index = (byte)i, Peq = new Peq { Type = peq.Type, Fc = uint.Parse(fc), Gain = peq.Gain, Q = peq.Q, Bypass = peq.Bypass } }).ToArray();
-                this.HpfList[chn] = new ProHlpf { Module = ProParam.HPF, Channel = c, Hlpf = new Hlpf { Type = byte.Parse(def("HPF", "Out", "Type")), Fc = uint.Parse(def("HPF", "Out", "Fc")), Bypass = byte.Parse(def("HPF", "Out", "Bypass")) } };
-                this.LpfList[chn] = new ProHlpf { Module = ProParam.LPF, Channel = c, Hlpf = new Hlpf { Type = byte.Parse(def("LPF", "Out", "Type")), Fc = uint.Parse(def("LPF", "Out", "Fc")), Bypass = byte.Parse(def("LPF", "Out", "Bypass")) } };
+                this.HpfList[chn] = new ProHlpf { Module = ProParam.HPF, Channel = c, Hlpf = hpf };
+                this.LpfList[chn] = new ProHlpf { Module = ProParam.LPF, Channel = c, Hlpf = lpf };
                 this.GainList[chn] = new ProGain { Module = ProParam.GAIN, Channel = c, Gain = gain };
-                this.DelayList[chn] = new ProDelay { Module = ProParam.DELAY, Channel = c, Delay = new Delay { Time = float.Parse(def("Delay", "Out", "Time")) } };
+                this.DelayList[chn] = new ProDelay { Module = ProParam.DELAY, Channel = c, Delay = delay };
             }
             string[] mcu = { "Main", "Sub" };
             for (int i = 0; i < mcu.Length; i++)
