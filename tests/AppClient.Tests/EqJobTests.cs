@@ -44,9 +44,7 @@ namespace AppClient.Tests
         /// <summary>Types a value into the strip's text box and presses Enter, as a user does.</summary>
         static void Edit(EqControl strip, float v)
         {
-            TextBox box = Field<TextBox>(Field<UpDownText>(strip, "upDowTxt"), "_txt");
-            box.Text = v.ToString(CultureInfo.CurrentCulture);
-            Call(box, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+            TypeIn(Field<UpDownText>(strip, "upDowTxt"), v.ToString(CultureInfo.CurrentCulture));
         }
 
         /// <summary>A left mouse event on the curve at the point of (fc, gain).</summary>

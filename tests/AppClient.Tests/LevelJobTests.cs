@@ -25,9 +25,7 @@ namespace AppClient.Tests
         /// <summary>Types a value into the fader's text box and presses Enter, as a user does.</summary>
         static void Edit(LevelBar bar, float v)
         {
-            TextBox box = Field<TextBox>(Field<UpDownText>(bar, "upDowTxt"), "_txt");
-            box.Text = v.ToString(CultureInfo.CurrentCulture);
-            Call(box, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+            TypeIn(Field<UpDownText>(bar, "upDowTxt"), v.ToString(CultureInfo.CurrentCulture));
         }
 
         static void Press(LevelBar bar, string button)

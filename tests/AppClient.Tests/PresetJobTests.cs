@@ -22,9 +22,7 @@ namespace AppClient.Tests
         /// <summary>Types a cut-off into the HlpControl's box and presses Enter.</summary>
         static void Type(string hlp, string text)
         {
-            TextBox box = Field<TextBox>(Field<UpDownText>(Field<HlpControl>(Page<Frm003>(), hlp), "upText"), "_txt");
-            box.Text = text;
-            Call(box, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+            TypeIn(Field<UpDownText>(Field<HlpControl>(Page<Frm003>(), hlp), "upText"), text);
         }
 
         /// <summary>Waits for the same stand-in line for the chosen output and its partner.</summary>

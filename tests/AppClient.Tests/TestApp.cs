@@ -107,6 +107,14 @@ namespace AppClient.Tests
             return target.GetType().GetMethod(method, Any).Invoke(target, args);
         }
 
+        /// <summary>Types text into an UpDownText's box and presses Enter, as a user does.</summary>
+        public static void TypeIn(UpDownText u, string text)
+        {
+            TextBox box = Field<TextBox>(u, "_txt");
+            box.Text = text;
+            Call(box, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+        }
+
         /// <summary>A left click as the control receives it.</summary>
         public static void Click(Control c)
         {
