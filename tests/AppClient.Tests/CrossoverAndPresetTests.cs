@@ -9,10 +9,10 @@ using static AppClient.Tests.TestApp;
 namespace AppClient.Tests
 {
     /// <summary>
-    /// The crossover and preset jobs of Frm003 through FrmMain, against the stand-in device.
+    /// The crossover and presets of Frm003 through FrmMain, against the stand-in device.
     /// </summary>
     [Collection("Device")]
-    public class PresetJobTests
+    public class CrossoverAndPresetTests
     {
         static SelectButton Btn(string name)
         {

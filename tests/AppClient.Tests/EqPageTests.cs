@@ -12,11 +12,11 @@ using static AppClient.Tests.TestApp;
 namespace AppClient.Tests
 {
     /// <summary>
-    /// The jobs of the EQ page (Frm002) and of the output rows (choosing an output, routing its
+    /// The EQ page (Frm002) and the output rows (choosing an output, routing its
     /// inputs through Frm001a), through FrmMain against the stand-in device. Out6/Out7 are linked.
     /// </summary>
     [Collection("Device")]
-    public class EqJobTests
+    public class EqPageTests
     {
         static readonly MouseEventArgs Left = new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0);
 

@@ -8,11 +8,10 @@ using static AppClient.Tests.TestApp;
 namespace AppClient.Tests
 {
     /// <summary>
-    /// One test per job of the first commit's pages, through FrmMain as the program's start joins
-    /// them, against the stand-in device.
+    /// The program's start: FrmMain opens every page and connects to the stand-in device.
     /// </summary>
     [Collection("Device")]
-    public class JobTests
+    public class StartTests
     {
         [Fact]
         public void StartOpensEveryPageAndConnects()

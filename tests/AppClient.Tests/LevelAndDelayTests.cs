@@ -11,11 +11,11 @@ using static AppClient.Tests.TestApp;
 namespace AppClient.Tests
 {
     /// <summary>
-    /// The jobs of the level and delay pages, the language button and the track bar colour, through
+    /// The level and delay pages, the language button and the track bar colour, through
     /// FrmMain against the stand-in device.
     /// </summary>
     [Collection("Device")]
-    public class LevelJobTests
+    public class LevelAndDelayTests
     {
         static LevelBar Bar(Form page, string name)
         {
