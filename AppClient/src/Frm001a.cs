@@ -42,7 +42,7 @@ namespace AppClient
                 item.MKey = item.Name + "-" + _output;
 
                 // An input counts as feeding this output when its mixer entry is unmuted.
-                item.Selected = CurDevEdit.IOMixerList[CurDevEdit.Audio.InputMode.Mode][item.MKey].Mixer.Mute == (byte)0;
+                item.Selected = CurDevEdit.IOMixerList[CurDevEdit.Audio.InputMode.Mode][item.MKey].Mixer.Mute == 0;
                 string tname = CSysMess.SysLang == "L001" ? "chname" : "iname";
                 item.MText = dr[tname].ToString();
                 item.Phase = CurDevEdit.IOMixerList[CurDevEdit.Audio.InputMode.Mode][item.MKey].Mixer.Phase;
@@ -142,12 +142,11 @@ namespace AppClient
             // gain, so the device ends up muted only on inputs that were dropped.
             if (_oc.InputList.Count > 0)
             {
-                foreach (string it in _oc.InputList)
+                foreach (string i in _oc.InputList)
                 {
-                    string i = it;
                     string tmpKey = i + "-" + _oc.Name;
 
-                    dict[tmpKey].Mixer.Mute = (byte)1;
+                    dict[tmpKey].Mixer.Mute = 1;
                     FrameBuild.BuildFrame(CSysMess.CurDevRow, dict[tmpKey], 0x1A, false);
                 }
             }
@@ -164,7 +163,7 @@ namespace AppClient
                 dict[item.MKey].Mixer.Phase = item.Phase;
                 // Only the in-memory mixer is changed here; the frame that carries it to the
                 // device is sent in the gain loop below.
-                dict[item.MKey].Mixer.Mute = (byte)0;
+                dict[item.MKey].Mixer.Mute = 0;
             }
 
             foreach (string k in dict.Keys)
@@ -186,9 +185,8 @@ namespace AppClient
             // is −12.0 dB.
             float percent = 1.0f / clist.Count;
             double gain = 20.0 * Math.Log10(percent);
-            foreach (string it in clist)
+            foreach (string i in clist)
             {
-                string i = it;
                 string tmpKey = i + "-" + _oc.Name;
 
                 dict[tmpKey].Mixer.Gain = (float)Math.Round(gain, 1);
