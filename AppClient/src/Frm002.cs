@@ -58,8 +58,7 @@ namespace AppClient
         {
             DevMess _mess = CSysMess.CurDevRow["mess"] as DevMess;
             // This always starts on Out0 and overrides any value set through Chn.
-            string currChn = "Out0";
-            _chn = currChn;
+            _chn = "Out0";
             hltpList.Clear();
             bwList.Clear();
             lwList.Clear();
@@ -161,8 +160,8 @@ namespace AppClient
             DevMess _mess = CSysMess.CurDevRow["mess"] as DevMess;
             // The filter Type is used as an index into EqhltpList, and that entry is parsed as
             // hex; for example, "0A" gives 10. Type must be below the list's length.
-            byte htype = Convert.ToByte(EqhltpList[(int)_mess.HpfList[_chn].Hlpf.Type], 16);
-            byte ltype = Convert.ToByte(EqhltpList[(int)_mess.LpfList[_chn].Hlpf.Type], 16);
+            byte htype = Convert.ToByte(EqhltpList[_mess.HpfList[_chn].Hlpf.Type], 16);
+            byte ltype = Convert.ToByte(EqhltpList[_mess.LpfList[_chn].Hlpf.Type], 16);
             Eq.SetHlp("H", _mess.HpfList[_chn].Hlpf.Fc, htype, _mess.HpfList[_chn].Hlpf.Bypass);
             Eq.SetHlp("L", _mess.LpfList[_chn].Hlpf.Fc, ltype, _mess.LpfList[_chn].Hlpf.Bypass);
             SetFilterList(_filterList, _chn);
@@ -225,8 +224,7 @@ namespace AppClient
             EqControl _eqc = sender as EqControl;
             // Band controls must stay named "eqc_N": the band index is parsed from the name, so
             // "eqc_12" edits band 12. Any other name makes int.Parse throw.
-            int index = int.Parse(_eqc.Name.Replace("eqc_", ""));
-            _eqIndex = index;
+            _eqIndex = int.Parse(_eqc.Name.Replace("eqc_", ""));
             _mess.PeqList[_chn][_eqIndex].Peq.Gain = _eqc.Gain;
             _mess.PeqList[_chn][_eqIndex].Peq.Bypass = _eqc.Bypass;
             _mess.PeqList[_chn][_eqIndex].Peq.Fc = _eqc.Fc;
@@ -281,8 +279,7 @@ namespace AppClient
             EqControl _eqc = sender as EqControl;
             #region 更新数据发送命令
             DevMess _mess = CSysMess.CurDevRow["mess"] as DevMess;
-            int index = int.Parse(_eqc.Name.Replace("eqc_", ""));
-            _eqIndex = index;
+            _eqIndex = int.Parse(_eqc.Name.Replace("eqc_", ""));
             _mess.PeqList[_chn][_eqIndex].Peq.Gain = _eqc.Gain;
             _mess.PeqList[_chn][_eqIndex].Peq.Bypass = _eqc.Bypass;
             _mess.PeqList[_chn][_eqIndex].Peq.Fc = _eqc.Fc;
@@ -304,17 +301,15 @@ namespace AppClient
         }
         private void eqc_MouseDown(object sender, MouseEventArgs e)
         {
-            DevMess _mess = CSysMess.CurDevRow["mess"] as DevMess;
             EqControl _eqc = sender as EqControl;
-            int index = int.Parse(_eqc.Name.Replace("eqc_", ""));
-            _eqIndex = index;
+            _eqIndex = int.Parse(_eqc.Name.Replace("eqc_", ""));
             Eq.CurrEqIndex =_eqIndex;
             Eq.SelectType = EqualizerList.Select.None;
-            foreach (Control ino in pnl_Eqc.Controls)
+            foreach (Control ctrl in pnl_Eqc.Controls)
             {
-                if (!(ino is EqControl))
+                if (!(ctrl is EqControl))
                     continue;
-                EqControl _eqc1 = ino as EqControl;
+                EqControl _eqc1 = ctrl as EqControl;
                 // Exactly one band control is marked active: the one that was pressed.
                 _eqc1.Activity = _eqc1.Name == _eqc.Name;
             }
@@ -322,11 +317,11 @@ namespace AppClient
         void eqc_GotFocus(object sender, EventArgs e)
         {
             EqControl _eqc = sender as EqControl;
-            foreach (Control ino in pnl_Eqc.Controls)
+            foreach (Control ctrl in pnl_Eqc.Controls)
             {
-                if (!(ino is EqControl))
+                if (!(ctrl is EqControl))
                     continue;
-                EqControl _eqc1 = ino as EqControl;
+                EqControl _eqc1 = ctrl as EqControl;
                 _eqc1.Activity = _eqc1.Name == _eqc.Name;
             }
         }
@@ -363,13 +358,11 @@ namespace AppClient
         }
         private void Eq_EqPressed(object sender, EventArgs e)
         {
-            DevMess _mess = CSysMess.CurDevRow["mess"] as DevMess;
-            int index = Eq.CurrEqIndex;
-            _eqIndex = index;
+            _eqIndex = Eq.CurrEqIndex;
             EqControl _eqc = pnl_Eqc.Controls["eqc_" + Eq.CurrEqIndex] as EqControl;
-            foreach (Control ino in pnl_Eqc.Controls)
+            foreach (Control ctrl in pnl_Eqc.Controls)
             {
-                EqControl _eqc1 = ino as EqControl;
+                EqControl _eqc1 = ctrl as EqControl;
                 _eqc1.Activity = _eqc1.Name == _eqc.Name;
                 if (_eqc1.Activity) _eqc1.Focus();
             }
@@ -403,10 +396,6 @@ namespace AppClient
         {
             DevMess _mess = CSysMess.CurDevRow["mess"] as DevMess;
 
-            #region 获取耳机类型设置参数
-            DataRow[] headDr = AppCommon.OutSetDt.Select("chn='" + _chn + "'");
-            byte headType = Convert.ToByte(headDr[0]["spk"]);
-            #endregion
             // Frm003 must already be registered in AppCommon.OpenForm, because its Fc display is
             // refreshed after the move.
             Frm003 _frm = AppCommon.OpenForm["Frm003"] as Frm003;
@@ -415,33 +404,33 @@ namespace AppClient
             // from the curve.
             if (Eq.SelectedHlpItem.HorL == "H")
             {
-                _mess.HpfList[_chn].Hlpf.Fc = (uint)(Eq.MainHLpList[0].Fc);
+                _mess.HpfList[_chn].Hlpf.Fc = Eq.MainHLpList[0].Fc;
                 if (anotherOut != "")
                 {
                     // The linked channel receives the Fc and Bypass of this filter. Its own filter
                     // Type is kept and is used to draw its overlay.
                     _mess.HpfList[anotherOut].Hlpf.Fc = _mess.HpfList[_chn].Hlpf.Fc;
                     _mess.HpfList[anotherOut].Hlpf.Bypass = _mess.HpfList[_chn].Hlpf.Bypass;
-                    int anotherChn = int.Parse(anotherOut.Replace("Out",""));
-                    if (Eq.HLpList.ContainsKey(anotherChn))
+                    int anotherIndex = int.Parse(anotherOut.Replace("Out",""));
+                    if (Eq.HLpList.ContainsKey(anotherIndex))
                     {
-                        byte htype = Convert.ToByte(EqhltpList[(int)_mess.HpfList[anotherOut].Hlpf.Type], 16);
-                        Eq.SetOtherHlp(anotherChn, "H", _mess.HpfList[anotherOut].Hlpf.Fc, htype, _mess.HpfList[anotherOut].Hlpf.Bypass);
+                        byte htype = Convert.ToByte(EqhltpList[_mess.HpfList[anotherOut].Hlpf.Type], 16);
+                        Eq.SetOtherHlp(anotherIndex, "H", _mess.HpfList[anotherOut].Hlpf.Fc, htype, _mess.HpfList[anotherOut].Hlpf.Bypass);
                     }
                 }
             }
             else
             {
-                _mess.LpfList[_chn].Hlpf.Fc = (uint)(Eq.MainHLpList[1].Fc);
+                _mess.LpfList[_chn].Hlpf.Fc = Eq.MainHLpList[1].Fc;
                 if (anotherOut != "")
                 {
                     _mess.LpfList[anotherOut].Hlpf.Fc = _mess.LpfList[_chn].Hlpf.Fc;
                     _mess.LpfList[anotherOut].Hlpf.Bypass = _mess.LpfList[_chn].Hlpf.Bypass;
-                    int anotherChn = int.Parse(anotherOut.Replace("Out", ""));
-                    if (Eq.HLpList.ContainsKey(anotherChn))
+                    int anotherIndex = int.Parse(anotherOut.Replace("Out", ""));
+                    if (Eq.HLpList.ContainsKey(anotherIndex))
                     {
-                        byte htype = Convert.ToByte(EqhltpList[(int)_mess.LpfList[anotherOut].Hlpf.Type], 16);
-                        Eq.SetOtherHlp(anotherChn, "L", _mess.LpfList[anotherOut].Hlpf.Fc, htype, _mess.LpfList[anotherOut].Hlpf.Bypass);
+                        byte ltype = Convert.ToByte(EqhltpList[_mess.LpfList[anotherOut].Hlpf.Type], 16);
+                        Eq.SetOtherHlp(anotherIndex, "L", _mess.LpfList[anotherOut].Hlpf.Fc, ltype, _mess.LpfList[anotherOut].Hlpf.Bypass);
                     }
                 }
             }
@@ -458,7 +447,7 @@ namespace AppClient
             string anotherChn = AppCommon.FindOtherChannel(_chn);
             if (Eq.SelectedHlpItem.HorL == "H")
             {
-                _mess.HpfList[_chn].Hlpf.Fc = (uint)(Eq.MainHLpList[0].Fc);
+                _mess.HpfList[_chn].Hlpf.Fc = Eq.MainHLpList[0].Fc;
                 // On release, the filter is sent immediately for this channel and then for the
                 // linked channel.
                 FrameBuild.BuildFrame(CSysMess.CurDevRow, _mess.HpfList[_chn], 5, false);
@@ -469,14 +458,14 @@ namespace AppClient
                     int anotherIndex = int.Parse(anotherChn.Replace("Out",""));
                     if (Eq.HLpList.ContainsKey(anotherIndex))
                     {
-                        byte htype = Convert.ToByte(EqhltpList[(int)_mess.HpfList[anotherChn].Hlpf.Type], 16);
+                        byte htype = Convert.ToByte(EqhltpList[_mess.HpfList[anotherChn].Hlpf.Type], 16);
                         Eq.SetOtherHlp(anotherIndex, "H", _mess.HpfList[anotherChn].Hlpf.Fc, htype, _mess.HpfList[anotherChn].Hlpf.Bypass);
                     }
                 }
             }
             else
             {
-                _mess.LpfList[_chn].Hlpf.Fc = (uint)(Eq.MainHLpList[1].Fc);
+                _mess.LpfList[_chn].Hlpf.Fc = Eq.MainHLpList[1].Fc;
                 FrameBuild.BuildFrame(CSysMess.CurDevRow, _mess.LpfList[_chn], 5, false);
                 if (anotherChn != "")
                 {
@@ -485,8 +474,8 @@ namespace AppClient
                     int anotherIndex = int.Parse(anotherChn.Replace("Out",""));
                     if (Eq.HLpList.ContainsKey(anotherIndex))
                     {
-                        byte htype = Convert.ToByte(EqhltpList[(int)_mess.LpfList[anotherChn].Hlpf.Type], 16);
-                        Eq.SetOtherHlp(anotherIndex, "L", _mess.LpfList[anotherChn].Hlpf.Fc, htype, _mess.LpfList[anotherChn].Hlpf.Bypass);
+                        byte ltype = Convert.ToByte(EqhltpList[_mess.LpfList[anotherChn].Hlpf.Type], 16);
+                        Eq.SetOtherHlp(anotherIndex, "L", _mess.LpfList[anotherChn].Hlpf.Fc, ltype, _mess.LpfList[anotherChn].Hlpf.Bypass);
                     }
                 }
             }
@@ -574,9 +563,6 @@ namespace AppClient
 
             DevMess _mess = CSysMess.CurDevRow["mess"] as DevMess;
             string str4Filter = "module='PEQ' and chntype='Out'";
-            DataRow[] drFc = sourceDt.Select("module='PEQ' and chntype='Out' and parmname='Fc'");
-            string FcDatas = drFc[0]["defvalue"].ToString();
-            string[] FcValuess = FcDatas.Split(',');
 
             string anotherChn = AppCommon.FindOtherChannel(_chn);
             for (int j = 0; j < _mess.PeqList[_chn].Length; j++)
@@ -584,7 +570,7 @@ namespace AppClient
                 // Bypass, Gain, Q and Type each have one default shared by all bands.
                 DataRow[] dr0 = sourceDt.Select(str4Filter + " and parmname='Bypass'");
                 _mess.PeqList[_chn][j].Peq.Bypass = Convert.ToByte(dr0[0]["defvalue"].ToString());
-                _mess.PeqList[_chn][j].Peq.Fc =Convert.ToUInt32(FcValuess[j]);
+                _mess.PeqList[_chn][j].Peq.Fc =Convert.ToUInt32(FcValues[j]);
                 DataRow[] dr1 = sourceDt.Select(str4Filter + " and parmname='Gain'");
                 _mess.PeqList[_chn][j].Peq.Gain = float.Parse(dr1[0]["defvalue"].ToString());
                 DataRow[] dr2 = sourceDt.Select(str4Filter + " and parmname='Q'");
@@ -637,7 +623,7 @@ namespace AppClient
             }
             foreach (string item in outlist)
             {
-                int index = int.Parse(item.Replace("Out", "").ToString());
+                int index = int.Parse(item.Replace("Out", ""));
                 // The current channel is drawn as the main curve, so it never gets an overlay.
                 if (item == _chn)
                 {
@@ -648,8 +634,8 @@ namespace AppClient
                     AppControl.EqualizerList.Hlp[] _hArray = new EqualizerList.Hlp[2];
                     _hArray[1].Type = 1;
                     Eq.HLpList.Add(index, _hArray);
-                    byte htype = Convert.ToByte(EqhltpList[(int)_mess.HpfList[item].Hlpf.Type], 16);
-                    byte ltype = Convert.ToByte(EqhltpList[(int)_mess.LpfList[item].Hlpf.Type], 16);
+                    byte htype = Convert.ToByte(EqhltpList[_mess.HpfList[item].Hlpf.Type], 16);
+                    byte ltype = Convert.ToByte(EqhltpList[_mess.LpfList[item].Hlpf.Type], 16);
                     Eq.SetOtherHlp(index, "H", _mess.HpfList[item].Hlpf.Fc, htype, _mess.HpfList[item].Hlpf.Bypass);
                     Eq.SetOtherHlp(index, "L", _mess.LpfList[item].Hlpf.Fc, ltype, _mess.LpfList[item].Hlpf.Bypass);
                     // The overlay band array is sized to this channel's band count before
