@@ -53,11 +53,9 @@ namespace AppClient
             #region preset R
             foreach (Control cs in pnl_w.Controls)
             {
-                Control ctl = (Control)cs;
+                if (!(cs is SelectButton)) continue;
 
-                if (!(ctl is SelectButton)) continue;
-
-                SelectButton btn = ctl as SelectButton;
+                SelectButton btn = cs as SelectButton;
                 btn.Click += p_Click;
             }
             #endregion //preset R
@@ -65,10 +63,9 @@ namespace AppClient
             #region read L
             foreach (Control cs in pnl_R.Controls)
             {
-                Control ctl = (Control)cs;
-                if (!(ctl is SelectButton)) continue;
+                if (!(cs is SelectButton)) continue;
 
-                SelectButton btn = ctl as SelectButton;
+                SelectButton btn = cs as SelectButton;
                 btn.Click += read_Click;
             }
             #endregion // read L
@@ -89,7 +86,7 @@ namespace AppClient
         private List<string> EqhltpList = new List<string>();
         private bool _rw = false;
         private bool _isRead = false;
-        private Queue<DataFrame> _tempDic = new Queue<DataFrame>();
+        private Queue<DataFrame> _presetFrames = new Queue<DataFrame>();
         private int PresetLoadNo { set; get; }
         public string Chn { set { if (_chn == value) return; _chn = value; } get { return _chn; } }
         #endregion
@@ -99,7 +96,6 @@ namespace AppClient
         public void InitilFrom()
         {
 
-            var mess = CSysMess.CurDevRow["mess"] as DevOperate.DevMess;
             _chn = "Out0";   //起始通道0
 
             #region hltp,bw,lw,bs, 建立对应的表
@@ -196,14 +192,14 @@ namespace AppClient
             var ltp = hltpList[mess.LpfList[_chn].Hlpf.Type];
 
             #region types
-            var http = htp.Split('_');
+            var htps = htp.Split('_');
             var ltps = ltp.Split('_');
             foreach (Control cs in pnl_Type.Controls)
             {
                 if (!(cs is SelectButton)) continue;
 
                 SelectButton btn = cs as SelectButton;
-                if (btn.Name.Contains(http[0]))
+                if (btn.Name.Contains(htps[0]))
                 {
                     btn.Selected = true;
                 }
@@ -223,7 +219,7 @@ namespace AppClient
                 if (btn.Name.Contains("btn_")) continue;
 
                 var nn = btn.Name.Split('_')[1];
-                var name = http[0] + "_" + nn;
+                var name = htps[0] + "_" + nn;
                 int index = hltpList.IndexOf(name);
                 btn.IsEnabled = index >= 0;//如果没有能找到的情况下不开放
 
@@ -236,7 +232,7 @@ namespace AppClient
                 btn.IsEnabled = mess.HpfList[_chn].Hlpf.Bypass == 0;
                 if (!btn.IsEnabled) continue;
 
-                if (btn.Name.Contains(http[1]))
+                if (btn.Name.Contains(htps[1]))
                 {
                     btn.Selected = true;
                 }
@@ -256,9 +252,9 @@ namespace AppClient
                 if (btn.Name.Contains("btn_")) continue;
 
                 var nn = btn.Name.Split('_')[1];
-                // The low-pass availability check also uses the high-pass family (http), so it
+                // The low-pass availability check also uses the high-pass family (htps), so it
                 // assumes both filters of a channel share one family, as type_Click sets.
-                var name = http[0] + "_" + nn;
+                var name = htps[0] + "_" + nn;
                 int index = hltpList.IndexOf(name);
                 btn.IsEnabled = index >= 0;//如果没有能找到的情况下不开放
 
@@ -779,7 +775,7 @@ namespace AppClient
             //保存当前的所有档案
             mess.Aarhive[20] = AppCommon.BuildArchive(CSysMess.CurDevRow);
 
-            _tempDic.Clear();
+            _presetFrames.Clear();
             this.PresetLoadNo = no;
 
             //preset处理
@@ -789,13 +785,12 @@ namespace AppClient
             // The queue holds the parameter frames for preset no, and the load command is appended
             // after them. It is therefore sent last, once every parameter frame has been
             // acknowledged.
-            _tempDic = AppCommon.GetPresetParam(CSysMess.CurDevRow, 6, (byte)no);
+            _presetFrames = AppCommon.GetPresetParam(CSysMess.CurDevRow, 6, (byte)no);
 
-            var save = new ProPresetLoad();
-            save.LoadNo = (uint)no;
+            var load = new ProPresetLoad();
+            load.LoadNo = (uint)no;
             PresetLoadNo = no;
-            var ff = DevOperate.FrameBuild.BuildFrame(CSysMess.CurDevRow,save,0x000A);
-            _tempDic.Enqueue(ff);
+            _presetFrames.Enqueue(DevOperate.FrameBuild.BuildFrame(CSysMess.CurDevRow,load,0x000A));
             mess.PresetIndex = 0;
 
             FrmMain fm = null;
@@ -814,7 +809,7 @@ namespace AppClient
                 FrmBar frmBar = fm.Controls["FrmBar"] as FrmBar;
                 // Maximum is set to the full queue length before the first frame is dequeued, so
                 // the progress arithmetic in ReadForAck starts from zero.
-                frmBar.Maximum = _tempDic.Count;
+                frmBar.Maximum = _presetFrames.Count;
                 _isRead = true;
                 fm.SetEnable(false);
 
@@ -822,7 +817,7 @@ namespace AppClient
 
                 // Only the first frame is sent here. Every later frame is sent from ReadForAck as
                 // each ack arrives, one per ack.
-                DevOperate.DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                DevOperate.DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_presetFrames.Dequeue());
                 
             }
             // fm is null if no form named FrmMain is open, and then this line, and SetBar above,
@@ -866,9 +861,9 @@ namespace AppClient
                     // An empty queue means the final frame, the load command, has been
                     // acknowledged; an error ends the recall early. This is the point to
                     // re-enable the main form, restore VU reading and close the bar.
-                    if (_tempDic.Count == 0 || err != 0x00)
+                    if (_presetFrames.Count == 0 || err != 0x00)
                     {
-                        mess.PresetIndex = (byte)0;
+                        mess.PresetIndex = 0;
                         mess.BootPreset = (uint)PresetLoadNo;
                         fm.SetEnable(true);
                         _isRead = false;
@@ -881,11 +876,11 @@ namespace AppClient
                     {
                         // Progress counts frames already sent. For example, with Maximum 40 and 15
                         // still queued, the bar shows 25.
-                        frmBar.BarValue = frmBar.Maximum - _tempDic.Count;
+                        frmBar.BarValue = frmBar.Maximum - _presetFrames.Count;
                         // The frame goes to the device list named by the ack key, not by
                         // CurDevRow's guid. Both must refer to the same device for the sequence to
                         // stay on one unit.
-                        DevOperate.DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                        DevOperate.DataSend.DevFrameList[key].Enqueue(_presetFrames.Dequeue());
                     }
                 }));
             }

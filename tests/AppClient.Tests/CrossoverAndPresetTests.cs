@@ -137,7 +137,7 @@ namespace AppClient.Tests
                 // Runs after Frm003.ReadForAck (subscribed first): the frames still queued at each ack.
                 DataReceive.AckEvents onAck = (k, e) =>
                 {
-                    lock (left) if (recalling) left.Add(Field<Queue<DataFrame>>(f3, "_tempDic").Count); else acks++;
+                    lock (left) if (recalling) left.Add(Field<Queue<DataFrame>>(f3, "_presetFrames").Count); else acks++;
                 };
                 DataReceive.RecAckEvents += onAck;
                 try
