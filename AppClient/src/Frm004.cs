@@ -50,7 +50,6 @@ namespace AppClient
 
         public void InitilFrom()
         {
-            DevMess dMess = CSysMess.CurDevRow["mess"] as DevMess;
             // Resets the selection to Out0 and marks only that output fader active, as pressing it does.
             level_MouseDown(Out0, null);
             _chn = "Out0";

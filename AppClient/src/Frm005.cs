@@ -56,7 +56,6 @@ namespace AppClient
 
         public void InitilFrom()
         {
-            DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             // Marks only Out0 active, as pressing it does.
             this.level_MouseDown(this.Out0, null);
             _chn = "Out0";
@@ -385,7 +384,7 @@ namespace AppClient
             this.btn_inch.Text = "INCH";
             this.btn_inch.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btn_inch.ToolTipText = null;
-            this.btn_inch.Click += new System.EventHandler(this.uint_Click);
+            this.btn_inch.Click += new System.EventHandler(this.unit_Click);
             // 
             // btn_cm
             // 
@@ -410,7 +409,7 @@ namespace AppClient
             this.btn_cm.Text = "CM";
             this.btn_cm.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btn_cm.ToolTipText = null;
-            this.btn_cm.Click += new System.EventHandler(this.uint_Click);
+            this.btn_cm.Click += new System.EventHandler(this.unit_Click);
             // 
             // btn_ms
             // 
@@ -435,7 +434,7 @@ namespace AppClient
             this.btn_ms.Text = "MS";
             this.btn_ms.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btn_ms.ToolTipText = null;
-            this.btn_ms.Click += new System.EventHandler(this.uint_Click);
+            this.btn_ms.Click += new System.EventHandler(this.unit_Click);
             // 
             // Out7
             // 
@@ -775,12 +774,12 @@ namespace AppClient
         /// btn_ms, btn_cm and btn_inch to match the switch cases. Note that "inch" here maps to
         /// "in" when calling AppCommon.
         /// </summary>
-        private void uint_Click(object sender, EventArgs e)
+        private void unit_Click(object sender, EventArgs e)
         {
             SelectButton btn = sender as SelectButton;
-            string[] s_1 = btn.Name.Split('_');
-            unit = s_1[1];
-            switch (s_1[1])
+            string[] ss = btn.Name.Split('_');
+            unit = ss[1];
+            switch (ss[1])
             {
                 case "ms":
                     this.btn_cm.Selected = false;
