@@ -141,16 +141,15 @@ namespace AppClient
 
         private void tBar_Scroll(object sender, EventArgs e)
         {
-            float oldValue = 0;
-            oldValue = this._value;
+            float oldValue = this._value;
             // Inverse of the slider mapping, rounded to 0.1 Hz before the conversion to uint. For
             // example, position 300000 gives 10^3 = 1000 Hz.
-            float temp = float.Parse(Math.Pow(10, (float)(this.tBar.Value / 100000f)).ToString("0.0"));
+            float temp = float.Parse(Math.Pow(10, this.tBar.Value / 100000f).ToString("0.0"));
             this._value = System.Convert.ToUInt32(temp);
             this.upText.Value = this._value;
             // ValueChanged is raised only when the whole-hertz value actually moves, so slider
             // steps that round to the same frequency stay silent.
-            if ((oldValue != (float)this._value) && this.ValueChanged != null)
+            if ((oldValue != this._value) && this.ValueChanged != null)
             {
                 this.ValueChanged(this, e);
             }
@@ -190,35 +189,34 @@ namespace AppClient
         {
             // The wheel steps 2 Hz in linear frequency, not in slider units, and then clamps to
             // the slider range. For example, 1000 Hz goes to 1002 Hz, which is position 300087.
-            int a = this.tBar.Value;
-            float b = (float)this._value;
+            int position = this.tBar.Value;
+            float freq = this._value;
 
             if (e.Delta > 0)
             {
-                b = b + 2;
-                float temp = float.Parse(Math.Log10(b).ToString("0.00000"));
-                a = System.Convert.ToInt32(temp * 100000);
-                if (a > this.tBar.Maximum)
-                    a = this.tBar.Maximum;
+                freq = freq + 2;
+                float temp = float.Parse(Math.Log10(freq).ToString("0.00000"));
+                position = System.Convert.ToInt32(temp * 100000);
+                if (position > this.tBar.Maximum)
+                    position = this.tBar.Maximum;
             }
             else
             {
-                b = b - 2;
-                float temp = float.Parse(Math.Log10(b).ToString("0.00000"));
-                a = System.Convert.ToInt32(temp * 100000);
-                if (a < this.tBar.Minimum)
-                    a = this.tBar.Minimum;
+                freq = freq - 2;
+                float temp = float.Parse(Math.Log10(freq).ToString("0.00000"));
+                position = System.Convert.ToInt32(temp * 100000);
+                if (position < this.tBar.Minimum)
+                    position = this.tBar.Minimum;
             }
-            this.tBar.Value = a;
+            this.tBar.Value = position;
 
-            float oldValue = 0;
-            oldValue = this._value;
+            float oldValue = this._value;
             // The frequency is recomputed from the clamped slider position, so the limits land on
             // exactly 20 or 20000 Hz.
-            float temp2 = float.Parse(Math.Pow(10, (float)(this.tBar.Value / 100000f)).ToString("0.0"));
+            float temp2 = float.Parse(Math.Pow(10, this.tBar.Value / 100000f).ToString("0.0"));
             this._value = System.Convert.ToUInt32(temp2);
             this.upText.Value = this._value;
-            if ((oldValue != (float)this._value) && this.ValueChanged != null)
+            if ((oldValue != this._value) && this.ValueChanged != null)
             {
                 this.ValueChanged(this, e);
             }
